@@ -8,7 +8,7 @@ namespace Zenvivex.WinUI {
     /// </summary>
     [Serializable]
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    public struct BKIC_DATA_OLD {
+    public struct BKIC_DATA {
         /// <summary>
         /// Assigned arrays should hold SizeConst chars so the record keeps its fixed width.
         /// </summary>

@@ -312,10 +312,10 @@ namespace Zenvivex.WinUI {
                 var year = sp.GetYear(time);
                 var month = sp.GetMonth(time);
                 var day = sp.GetDayOfMonth(time);
-                var isLeap = sp.IsLeapMonth(year, month);
-                // The calendar numbers a leap month as an extra month. Stepping back after a leap
-                // month shows its base month number, so the leap 4th (reported as 5) prints as 04.
-                if (isLeap) month--;
+                var leap = sp.GetLeapMonth(year);
+                // The calendar numbers a leap month as an extra month. Stepping back from the leap
+                // month on shows the base month number, so the leap 4th (reported as 5) prints as 04.
+                if (leap > 0 && month >= leap) month--;
 
                 var monthText = "";
                 var dayText = "";
