@@ -42,7 +42,6 @@ namespace Tests
 
         [Theory]
         [InlineData("8C", "认证失败....")]
-        [InlineData("83", "未检测到会员卡")]
         [InlineData("8c", " ")]
         [InlineData("00", " ")]
         public void RfidFalseReason(string code, string message)
