@@ -1,33 +1,67 @@
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using brasaLix;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// The service's jobs over real HTTP, joined as BrasaLix_ReadCard joins them: the listener started
-    /// once, then one startContext, as the timer makes, for each request; the readers are the stand-ins.
+    /// The service's jobs over real HTTP: BrasaLix_ReadCard started once, as the service control
+    /// manager starts it, and left running; the readers are the stand-ins.
     /// </summary>
     public class ServiceTests
     {
-        private static readonly bool Started = Start();
-
-        private static bool Start()
+        private class Host : BrasaLix_ReadCard
         {
-            HttpListeners.ListenerStart();
-            return true;
+            public Host() { OnStart(null); }
         }
+
+        private static readonly Host Service = new Host();
 
         private static string Get(string query)
         {
-            Assert.True(Started);
+            Assert.NotNull(Service);
             using (var client = new WebClient { Encoding = Encoding.UTF8 })
             {
-                var reply = client.DownloadStringTaskAsync("http://127.0.0.1:12256/card/" + query);
-                HttpListeners.startContext();
-                return reply.Result;
+                return client.DownloadString("http://127.0.0.1:12256/card/" + query);
             }
+        }
+
+        private static int BusyPoolThreads()
+        {
+            int max, free, io;
+            ThreadPool.GetMaxThreads(out max, out io);
+            ThreadPool.GetAvailableThreads(out free, out io);
+            return max - free;
+        }
+
+        [Fact]
+        public void IdleTicksAddNoWaitingThreads()
+        {
+            Get("");
+            int busy = BusyPoolThreads();
+            Thread.Sleep(4500);
+            Assert.True(BusyPoolThreads() <= busy);
+            Get("");
+        }
+
+        [Fact]
+        public void ClientGoneBeforeReplyKeepsServiceUp()
+        {
+            for (int i = 0; i < 5; i++)
+            {
+                using (var socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+                {
+                    socket.Connect(IPAddress.Loopback, 12256);
+                    socket.LingerState = new LingerOption(true, 0);
+                    socket.Send(Encoding.ASCII.GetBytes("GET /card/?status=0&type=5 HTTP/1.1\r\nHost: 127.0.0.1\r\n\r\n"));
+                }
+                Thread.Sleep(100);
+            }
+            Thread.Sleep(500);
+            NoQueryAnswersInstalled();
         }
 
         [Fact]

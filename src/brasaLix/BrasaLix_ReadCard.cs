@@ -8,6 +8,7 @@ namespace brasaLix
     {
         private System.ComponentModel.IContainer components;
         private Timer timer1;
+        private int accepting;
 
         public BrasaLix_ReadCard()
         {
@@ -47,9 +48,12 @@ namespace brasaLix
 
         private void timer1_Tick(object sender, EventArgs e)
         {
+            // 只让一个线程接收请求，直到服务停止 / one thread takes the requests until the service stops
+            if (System.Threading.Interlocked.Exchange(ref accepting, 1) == 1) return;
             try
             {
-                HttpListeners.startContext();
+                while (timer1.Enabled) HttpListeners.startContext();
+                accepting = 0;
             }catch
             { this.OnStop(); }
         }

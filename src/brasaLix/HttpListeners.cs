@@ -45,7 +45,7 @@ namespace brasaLix
             }
             catch (Exception)
             {
-                Environment.Exit(0);
+                Environment.Exit(1);
             }
         }
 
@@ -86,9 +86,16 @@ namespace brasaLix
                 catch (Exception op)
                 {
                     responseString = showMessage(false, "", "请求异常，错误信息：" + op.Message);
-                    ResponseData(response, responseString);
+                    try
+                    {
+                        ResponseData(response, responseString);
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
             }
+            bool locked = false;
             try
             {
                 response.StatusCode = (int)HttpStatusCode.OK;
@@ -110,6 +117,8 @@ namespace brasaLix
                 }
                 if (type == null)
                 {
+                    responseString = showMessage(false, "", "参数type不能为空！");
+                    ResponseData(response, responseString);
                     return;
                 }
                 if (type.Trim() != "3" && type.Trim() != "5" && type.Trim() != "11" && type.Trim() != "10")
@@ -122,6 +131,8 @@ namespace brasaLix
                 {
                     port = "COM1";
                 }
+                // 一次只让一个请求使用读卡器 / one request at a time sets the port and type and uses the reader
+                Monitor.Enter(Zenvivex.WinUI.ICCard.Instance, ref locked);
                 Zenvivex.WinUI.ICCard.Instance.Use_Port = port;
                 //读卡
                 if (status.Trim() == "0")
@@ -194,6 +205,7 @@ namespace brasaLix
                         ResponseData(response, responseString);
                         return;
                     }
+                    responseString = showMessage(false, "", "液晶屏显示卡金额失败！");
                 }
                 else
                 {
@@ -206,10 +218,17 @@ namespace brasaLix
             catch (Exception ep)
             {
                 responseString = showMessage(false, "", "请求异常，错误信息：" + ep.Message);
-                ResponseData(response, responseString);
+                try
+                {
+                    ResponseData(response, responseString);
+                }
+                catch (Exception)
+                {
+                }
             }
             finally
             {
+                if (locked) Monitor.Exit(Zenvivex.WinUI.ICCard.Instance);
                 try
                 {
                     ctx.Response.Close();
@@ -217,7 +236,13 @@ namespace brasaLix
                 catch (Exception ep2)
                 {
                     responseString = showMessage(false, "", "请求异常，错误信息：" + ep2.Message);
-                    ResponseData(response, responseString);
+                    try
+                    {
+                        ResponseData(response, responseString);
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }   
             }
         }
@@ -229,7 +254,7 @@ namespace brasaLix
         /// <returns></returns>
         public static bool IsNumeric(string value)
         {
-            return Regex.IsMatch(value, @"^[+-]?\d*[.]?\d*$");
+            return Regex.IsMatch(value, @"^[+-]?(\d+[.]?\d*|[.]\d+)$");
         }
 
         /// <summary>
@@ -281,6 +306,8 @@ namespace brasaLix
             {
                 code = "500";
             }
+            cardid = System.Web.HttpUtility.JavaScriptStringEncode(cardid);
+            content = System.Web.HttpUtility.JavaScriptStringEncode(content);
             string message = "{\"code\":" + code + ", \"cardid\":\"" + cardid + "\",\"success\":" + success.ToString().ToLower() + ",\"error\":\"" + content + "\"}"; ;
             return message;
         }

@@ -97,20 +97,23 @@ namespace Zenvivex.Common
             key = key.Substring(0, 8);
             IV = IV.Substring(0, 8);
 
-            SymmetricAlgorithm des = new DESCryptoServiceProvider();
-            des.Key = System.Text.Encoding.UTF8.GetBytes(key);
-            des.IV = System.Text.Encoding.UTF8.GetBytes(IV);
+            using (SymmetricAlgorithm des = new DESCryptoServiceProvider())
+            {
+                des.Key = System.Text.Encoding.UTF8.GetBytes(key);
+                des.IV = System.Text.Encoding.UTF8.GetBytes(IV);
 
-            ICryptoTransform ct = des.CreateEncryptor();
+                using (ICryptoTransform ct = des.CreateEncryptor())
+                {
+                    byte[] inputBytes = System.Text.Encoding.UTF8.GetBytes(originalValue);
+                    MemoryStream ms = new MemoryStream();
+                    CryptoStream cs = new CryptoStream(ms, ct, CryptoStreamMode.Write);
+                    cs.Write(inputBytes, 0, inputBytes.Length);
+                    cs.FlushFinalBlock();
+                    cs.Close();
 
-            byte[] inputBytes = System.Text.Encoding.UTF8.GetBytes(originalValue);
-            MemoryStream ms = new MemoryStream();
-            CryptoStream cs = new CryptoStream(ms, ct, CryptoStreamMode.Write);
-            cs.Write(inputBytes, 0, inputBytes.Length);
-            cs.FlushFinalBlock();
-            cs.Close();
-
-            return Convert.ToBase64String(ms.ToArray());
+                    return Convert.ToBase64String(ms.ToArray());
+                }
+            }
         }
         private static string DESEncrypt(string originalValue, string key)
         {
@@ -127,20 +130,23 @@ namespace Zenvivex.Common
             key = key.Substring(0, 8);
             IV = IV.Substring(0, 8);
 
-            SymmetricAlgorithm des = new DESCryptoServiceProvider();
-            des.Key = System.Text.Encoding.UTF8.GetBytes(key);
-            des.IV = System.Text.Encoding.UTF8.GetBytes(IV);
+            using (SymmetricAlgorithm des = new DESCryptoServiceProvider())
+            {
+                des.Key = System.Text.Encoding.UTF8.GetBytes(key);
+                des.IV = System.Text.Encoding.UTF8.GetBytes(IV);
 
-            ICryptoTransform ct = des.CreateDecryptor();
+                using (ICryptoTransform ct = des.CreateDecryptor())
+                {
+                    byte[] inputBytes = Convert.FromBase64String(encryptedValue);
+                    MemoryStream ms = new MemoryStream();
+                    CryptoStream cs = new CryptoStream(ms, ct, CryptoStreamMode.Write);
+                    cs.Write(inputBytes, 0, inputBytes.Length);
+                    cs.FlushFinalBlock();
+                    cs.Close();
 
-            byte[] inputBytes = Convert.FromBase64String(encryptedValue);
-            MemoryStream ms = new MemoryStream();
-            CryptoStream cs = new CryptoStream(ms, ct, CryptoStreamMode.Write);
-            cs.Write(inputBytes, 0, inputBytes.Length);
-            cs.FlushFinalBlock();
-            cs.Close();
-
-            return System.Text.Encoding.UTF8.GetString(ms.ToArray());
+                    return System.Text.Encoding.UTF8.GetString(ms.ToArray());
+                }
+            }
         }
         private static string DESDecrypt(string encryptedValue, string key)
         {

@@ -88,12 +88,13 @@ namespace Zenvivex.WinUI
             int result = 0;
             try
             {
-              // Any exception is swallowed and 0 is returned, so a caller cannot tell a thrown
-              // error from whatever GetSerNum returns as 0.
+              // A driver that throws (e.g. the reader unplugged) gives Error.FalseRead, never 0,
+              // so buf is used only when GetSerNum itself reports success.
               result = RFID_mi.GetSerNum(buf);
             }
             catch
             {
+                result = (int)Error.FalseRead;
             }
             return result;
            
