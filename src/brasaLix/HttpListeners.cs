@@ -264,7 +264,6 @@ namespace brasaLix
         /// <param name="responseString">响应内容</param>
         private static void ResponseData(HttpListenerResponse response,string responseString)
         {
-           byte[] buffer= System.Text.Encoding.UTF8.GetBytes(responseString);
            //允许跨域访问
            response.AddHeader("Content-Type", "application/json;charset=utf-8");
            response.AddHeader("Access-Control-Allow-Origin", "*");
@@ -308,8 +307,7 @@ namespace brasaLix
             }
             cardid = System.Web.HttpUtility.JavaScriptStringEncode(cardid);
             content = System.Web.HttpUtility.JavaScriptStringEncode(content);
-            string message = "{\"code\":" + code + ", \"cardid\":\"" + cardid + "\",\"success\":" + success.ToString().ToLower() + ",\"error\":\"" + content + "\"}"; ;
-            return message;
+            return "{\"code\":" + code + ", \"cardid\":\"" + cardid + "\",\"success\":" + success.ToString().ToLower() + ",\"error\":\"" + content + "\"}";
         }
     }
 }
