@@ -196,10 +196,10 @@ namespace Zenvivex.WinUI {
             DateMapperTimer.Tick += (s, e) => {
                 var CurrentLocal = DateTime.Now;
                 // Math.Abs catches the clock moving both forward and backward.
-                var SecondDiff = (long) Math.Abs((CurrentLocal - LastLocalDateTime).TotalMilliseconds);
+                var MillisecondDiff = Math.Abs((CurrentLocal - LastLocalDateTime).TotalMilliseconds);
                 // A gap under 5 s between ticks counts as normal, so only the reference time moves
                 // forward.
-                if (SecondDiff < 5000) {
+                if (MillisecondDiff < 5000) {
                     LastLocalDateTime = CurrentLocal;
                     return;
                 }
@@ -461,10 +461,9 @@ namespace Zenvivex.WinUI {
             // Each char is mapped through mapmap, which uses only its first argument. Decode and
             // encode therefore produce the same result, and applying either twice returns the
             // input.
-            char[] c = new char[strCode.Length];
+            char[] c = strCode.ToCharArray();
             char[] d = new char[strCode.Length];
             int j = strCode.Length;
-            c = strCode.ToCharArray();
             for (int i = 0; i < j; i++) {
                 d[i] = mapmap(c[i], c[j - i - 1]);
             }
@@ -477,8 +476,7 @@ namespace Zenvivex.WinUI {
         public string FillCodeEncode(string strCode) {
             char[] c = new char[strCode.Length];
             int j = strCode.Length;
-            char[] d = new char[strCode.Length];
-            d = strCode.ToCharArray();
+            char[] d = strCode.ToCharArray();
             for (int i = 0; i < j; i++) {
                 c[i] = mapmap(d[i], d[j - i - 1]);
             }
@@ -559,13 +557,13 @@ namespace Zenvivex.WinUI {
         /// <summary>
         /// 取今年的年历信息
         /// </summary>
-        public DateTime GetCurrentYearInfo(string GetCurrDate) {
+        public DateTime GetCurrentYearInfo(string currDate) {
             var ci = new ChineseLunisolarCalendar();
             var td = Instance.GetServerCurrentDate();
             try {
                 // Input must be exactly yyyyMMdd. Anything else throws, with the type and method
                 // name added to the message.
-                td = DateTime.ParseExact(GetCurrDate, "yyyyMMdd", new CultureInfo("zh-CN", true));
+                td = DateTime.ParseExact(currDate, DefaultNosDateFormat, new CultureInfo("zh-CN", true));
             }
             catch (Exception ex) {
                 throw new Exception(string.Format("{0}.{1} 异常: {2}", MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, ex.Message));
