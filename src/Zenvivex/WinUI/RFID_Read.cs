@@ -340,7 +340,7 @@ namespace Zenvivex.WinUI
             ICCard.Instance.BKIC_GetPassword("FFFFFF",ref pPassword);
             // Presence is inferred from a successful KeyA read of block 10; a card whose key does
             // not match, or a read fault, also reports no card.
-            if (this.ReadBlock(0, 10, 1, pPassword,buffer) == 0)
+            if (this.ReadBlock(0, 10, 1, pPassword,buffer) == (int)Error.RetSuccess)
             {
                 return true;
             }
